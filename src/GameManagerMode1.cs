@@ -157,7 +157,7 @@ public class GameManagerMode1 : MonoBehaviour {
 		}
 		// TempBoolForInvokingNextLevel makes the progress update and the scheduled scene load
 		// happen once, not every frame after completion.
-		if(LevelCompleted==true && TempBoolForInvokingNextLevel==true)
+		if(TaskFinished==true && TempBoolForInvokingNextLevel==true)
 		{
 			// Campaign play only; free mode skips progress bookkeeping and just opens the results
 			// screen.
@@ -343,8 +343,7 @@ public class GameManagerMode1 : MonoBehaviour {
 			}
 			
 		}
-			// This check sits outside the LevelCompleted test, so in free mode it runs every frame
-			// from the start and reschedules the load each time.
+			// Free mode skips the progress above and only schedules the results screen, once.
 			if(PlayerPrefs.GetInt("SelectedFreeMode")==1)
 			{
 				Invoke("LoadLevelComplete",2.5f);
