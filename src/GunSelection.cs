@@ -310,13 +310,11 @@ public class GunSelection : MonoBehaviour
 
 
 	/// <summary>
-	/// The menu is requested before the checks run. It still loads at the end of the frame even
-	/// when the energy panel is the thing being closed.
+	/// Closes an open energy panel; with none open, goes back to the main menu.
 	/// </summary>
 	void BackBtnAction ()
 	{
 
-		Application.LoadLevel ("MenuNew");
 		WeaponNames.gameObject.SetActive (true);
 		if (energyObj.activeInHierarchy || EnergyObj.activeInHierarchy) {
 			Debug.Log ("Energy");

@@ -22,6 +22,7 @@ public abstract class SceneTest : IDisposable
 		LoadingNew1.LevelToLoad = null;
 		Status.ForTheIntroLevelAnimDead = false;
 		IMageMoving.onpress = false;
+		LevelSelection.CurrentCount = 0;
 		Scenes.Register ();
 		Console.SetOut (Printed);
 	}
