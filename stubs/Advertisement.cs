@@ -38,7 +38,6 @@ namespace UnityEngine.Advertisements
 	public enum ShowResult
 	{
 		Failed,
-		Skipped,
 		Finished
 	}
 }

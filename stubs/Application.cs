@@ -72,7 +72,7 @@ namespace UnityEngine
 		/// <summary>The player's log: written to standard error, so the program's own output stays plain.</summary>
 		public static void Log (object message)
 		{
-			Console.Error.WriteLine (message);
+			Console.Error.WriteLine ("log: " + message);
 		}
 
 		public static void DrawRay (Vector3 start, Vector3 dir, Color color)

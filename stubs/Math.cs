@@ -17,11 +17,6 @@ namespace UnityEngine
 		{
 			return new Vector2 (v.x, v.y);
 		}
-
-		public override string ToString ()
-		{
-			return "(" + x + ", " + y + ")";
-		}
 	}
 
 	public struct Vector3
@@ -40,11 +35,6 @@ namespace UnityEngine
 		public static Vector3 operator * (Vector3 v, float d)
 		{
 			return new Vector3 (v.x * d, v.y * d, v.z * d);
-		}
-
-		public override string ToString ()
-		{
-			return "(" + x + ", " + y + ", " + z + ")";
 		}
 	}
 
@@ -87,14 +77,10 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>Nothing is drawn here, so a colour carries no value.</summary>
 	public struct Color
 	{
-		public float r;
-		public float g;
-		public float b;
-		public float a;
-
-		public static Color red { get { return new Color { r = 1, a = 1 }; } }
+		public static Color red { get { return new Color (); } }
 	}
 
 	public static class Mathf

@@ -67,7 +67,6 @@ namespace UnityEngine
 		internal Component AddComponent (Type type)
 		{
 			Component c = (Component)Activator.CreateInstance (type);
-			c.name = name;
 			c.gameObject = this;
 			components.Add (c);
 			return c;

@@ -12,12 +12,6 @@ public class GameManagerMode1Tests : SceneTest
 		return Level;
 	}
 
-	static void Escape ()
-	{
-		Host.Key (KeyCode.Escape);
-		Host.Frame (0.02f);
-	}
-
 	void Shoot ()
 	{
 		Host.Tap (Level.GetComponent<FPSInputController> ().Shoot);

@@ -117,8 +117,7 @@ public class GunSelectionTests : SceneTest
 		Host.Tap (hub.EnergyClose);
 		Assert.False (hub.energyObj.activeInHierarchy);
 		Host.Tap (hub.EnergyBg);
-		Host.Key (KeyCode.Escape);
-		Host.Frame (0.02f);
+		Escape ();
 		Assert.False (hub.energyObj.activeInHierarchy);
 		Assert.True (hub.WeaponNames.activeInHierarchy);
 
@@ -191,8 +190,7 @@ public class GunSelectionTests : SceneTest
 		Host.Tap (hub.ADBtn);
 		Assert.Contains ("OpenURL market://search?q=pub:", Printed.ToString ());
 		Assert.Contains ("Interstitial ad", Printed.ToString ());
-		Host.Key (KeyCode.Escape);
-		Host.Frame (0.02f);
+		Escape ();
 		Assert.Equal ("MenuNew", Scene);
 	}
 
@@ -209,12 +207,10 @@ public class GunSelectionTests : SceneTest
 
 		Save ("UnlockedLevels", 3);
 		hub = OpenHub (5);
-		Host.Key (KeyCode.Escape);
-		Host.Frame (0.02f);
+		Escape ();
 		Assert.False (hub.UpgradeObj.activeInHierarchy);
 		Assert.Equal ("GunSelection", Scene);
-		Host.Key (KeyCode.Escape);
-		Host.Frame (0.02f);
+		Escape ();
 		Assert.Equal ("MenuNew", Scene);
 	}
 

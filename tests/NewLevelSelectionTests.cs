@@ -72,8 +72,7 @@ public class NewLevelSelectionTests : SceneTest
 		Host.Tap (Scenes.Buttons ["BackBtn"]);
 		Assert.Equal ("GunSelection", Scene);
 		OpenSelection (1);
-		Host.Key (KeyCode.Escape);
-		Host.Frame (0.02f);
+		Escape ();
 		Assert.Equal ("GunSelection", Scene);
 		Host.Tap (OpenSelection (1).MoreGames);
 		Assert.Contains ("OpenURL market://search?q=pub:", Printed.ToString ());

@@ -44,6 +44,12 @@ public abstract class SceneTest : IDisposable
 		return GameObject.Find (name).GetComponent<T> ();
 	}
 
+	protected static void Escape ()
+	{
+		Host.Key (KeyCode.Escape);
+		Host.Frame (0.02f);
+	}
+
 	/// <summary>Loads a scene of the example's table and lets its scripts start.</summary>
 	protected static void Open (string scene)
 	{
