@@ -900,9 +900,8 @@ public class GunSelection : MonoBehaviour
 	}
 
 	/// <summary>
-	/// With energy above 0, this loads level selection whatever CanClickNext is. With 0 or less, it
-	/// opens the energy panel. The CanClickNext check still runs after a load is requested, so the
-	/// Continue panel may show for the rest of the frame.
+	/// With energy above 0, this loads level selection unless a hard-mission Cancel has blocked
+	/// Next; then the Continue panel shows instead. With 0 or less, it opens the energy panel.
 	/// </summary>
 	void NextBtnAction ()
 	{
@@ -912,7 +911,7 @@ public class GunSelection : MonoBehaviour
 			gunUpgradeObj.SetActive (false);
 			TaskObj.gameObject.SetActive (false);
 		}
-		if (PlayerPrefs.GetInt ("Energy") > 0) {
+		if (PlayerPrefs.GetInt ("Energy") > 0 && CanClickNext) {
 			Application.LoadLevel ("NewLevelselection");
 		}
 

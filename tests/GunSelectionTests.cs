@@ -83,7 +83,7 @@ public class GunSelectionTests : SceneTest
 	}
 
 	[Fact]
-	public void HardMissionCancelBlocksChangeGunAndContinueRunsNext ()
+	public void HardMissionCancelBlocksNextAndChangeGunAndContinueRunsNext ()
 	{
 		foreach (bool textures in new[] { true, false }) {
 			GunSelection hub = OpenHub (5);
@@ -94,8 +94,10 @@ public class GunSelectionTests : SceneTest
 			Assert.False (hub.CanClickNext);
 			Assert.False (hub.gunUpgradeObj.activeInHierarchy);
 			Host.Tap (Scenes.Buttons ["ChangeGunBtn"]);
+			Host.Tap (Scenes.Buttons ["NextBtn"]);
 			Host.Run (0.6f);
 			Assert.Equal ("GunSelection", Scene);
+			Assert.True (hub.ContinueObj.activeInHierarchy);
 
 			hub.Invoke ("CallTheGunUpg", 0);
 			Host.Frame (0.02f);
