@@ -368,12 +368,14 @@ public class GunSelection : MonoBehaviour
 	{
 		TotalNoOfBadges.text = PlayerPrefs.GetInt ("TotalBadges").ToString ();
 		// A gift flag of 0 hides the gift panel, brings the buttons back and stops the repeating
-		// fireworks. A flag that is neither 0 nor 1 changes nothing here.
+		// fireworks, ready to start them for the next gift. A flag that is neither 0 nor 1 changes
+		// nothing here.
 		if (PlayerPrefs.GetInt ("CallFreeGift") == 0) {
 
 			FreeGiftObj.gameObject.SetActive (false);
 			ButtonsObj.gameObject.SetActive (true);
 			CancelInvoke ("InstParticle");
+			TempBoolForPart = true;
 		}
 
 
@@ -744,8 +746,9 @@ public class GunSelection : MonoBehaviour
 				} 
 				FreeGiftClaimedImg.gameObject.SetActive (true);
 				// The claimed badge springs up first. The reward follows 0.8 seconds later, once
-				// the animation has mostly played.
+				// the animation has mostly played; a repeated tap restarts the wait, so it pays once.
 				iTween.ScaleTo (FreeGiftClaimedImg.gameObject, iTween.Hash ("x", 2.1f, "y", 2.1f, "time", 0.5f, "easeType", iTween.EaseType.spring));
+				CancelInvoke ("FreeGiftBtnAction");
 				Invoke ("FreeGiftBtnAction", 0.8f);
 	
 			}

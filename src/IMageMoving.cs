@@ -17,7 +17,7 @@ public class IMageMoving : MonoBehaviour {
 	public float MaxValue;
 	/// <summary>
 	/// Static, so other scripts can tell whether a finger is down without a reference to this
-	/// component. It is never reset if the touch is cancelled.
+	/// component. It is cleared when the touch ends or is cancelled.
 	/// </summary>
 	public static bool onpress = false;
 	void Start () {
@@ -53,7 +53,7 @@ public class IMageMoving : MonoBehaviour {
 				v.y = Mathf.Clamp(v.y, 2.420481f, 7.46f);
 				transform.position = new Vector3(v.x, v.y, transform.position.z);
 			}
-			if(touch.phase ==  TouchPhase.Ended)
+			if(touch.phase ==  TouchPhase.Ended || touch.phase ==  TouchPhase.Canceled)
 			{
 				onpress = false;
 			}

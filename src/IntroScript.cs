@@ -170,6 +170,7 @@ public class IntroScript : MonoBehaviour {
 
 					if(SliderBtn.GetScreenRect().Contains(touch.position) && SliderBtn.isActiveAndEnabled)
 					{
+						SliderBtn.enabled = false;
 						SliderHelp.enabled = false;
 						SliderHelpText.enabled = false;
 						SlideTex.enabled = false;

@@ -280,11 +280,11 @@ public class LevelComplete : MonoBehaviour {
 			}
 		}
 		
-		// Share and reset are checked against the mouse position alone. Share is not gated on
-		// ShareBtn being enabled, so it responds before it is shown.
+		// Share and reset are checked against the mouse position. Share, like Continue, answers
+		// only once the second stage has enabled it.
 		if(ShareBtn.GetScreenRect().Contains(Input.mousePosition))
 		{
-			if(Input.GetMouseButtonDown(0))
+			if(Input.GetMouseButtonDown(0) && ShareBtn.isActiveAndEnabled)
 			{
 				Debug.Log("The ResetPlayerprefs Button Is clicked");
 				FBMainMenu.Instance.ShareLevelCompleteNormal ();

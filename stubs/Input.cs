@@ -44,7 +44,8 @@ namespace UnityEngine
 	{
 		Began,
 		Moved,
-		Ended
+		Ended,
+		Canceled
 	}
 
 	public enum KeyCode
