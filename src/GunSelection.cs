@@ -606,7 +606,7 @@ public class GunSelection : MonoBehaviour
 
 				// The punch scale and the 0.5-second delay on the action let the press animation
 				// play before the screen changes.
-				iTween.PunchScale ((GameObject)hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
+				iTween.PunchScale (hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
 
 				// A SoundOn value of 0 means sound is on.
 				if (PlayerPrefs.GetInt ("SoundOn") == 0) {
@@ -620,7 +620,7 @@ public class GunSelection : MonoBehaviour
 			// CanClickNext.
 			if (hit && hit.collider.gameObject.name == "CancelBtn" && hit.collider.gameObject.activeInHierarchy) {
 				
-				iTween.PunchScale ((GameObject)hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
+				iTween.PunchScale (hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
 
 				if (PlayerPrefs.GetInt ("SoundOn") == 0) {
 					gameObject.GetComponent<AudioSource> ().PlayOneShot (ButtonActionSound);
@@ -630,7 +630,7 @@ public class GunSelection : MonoBehaviour
 
 			if (hit && hit.collider.gameObject.name == "UpgradeBtn" && hit.collider.gameObject.activeInHierarchy) {
 
-				iTween.PunchScale ((GameObject)hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
+				iTween.PunchScale (hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
 
 				if (PlayerPrefs.GetInt ("SoundOn") == 0) {
 					gameObject.GetComponent<AudioSource> ().PlayOneShot (ButtonActionSound);
@@ -643,7 +643,7 @@ public class GunSelection : MonoBehaviour
 
 			if (hit && hit.collider.gameObject.name == "NormalUpgradeBtn" && hit.collider.gameObject.activeInHierarchy) {
 				
-				iTween.PunchScale ((GameObject)hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
+				iTween.PunchScale (hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
 
 				if (PlayerPrefs.GetInt ("SoundOn") == 0) {
 					gameObject.GetComponent<AudioSource> ().PlayOneShot (ButtonActionSound);
@@ -653,7 +653,7 @@ public class GunSelection : MonoBehaviour
 			}
 			if (hit && hit.collider.gameObject.name == "ShopBtn" && hit.collider.gameObject.activeInHierarchy) {
 				
-				iTween.PunchScale ((GameObject)hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
+				iTween.PunchScale (hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
 
 				if (PlayerPrefs.GetInt ("SoundOn") == 0) {
 					gameObject.GetComponent<AudioSource> ().PlayOneShot (ButtonActionSound);
@@ -666,7 +666,7 @@ public class GunSelection : MonoBehaviour
 			// requires CanClickNext.
 			if (hit && hit.collider.gameObject.name == "ChangeGunBtn" && hit.collider.gameObject.activeInHierarchy && !UpgradeObj.gameObject.activeInHierarchy) {
 			
-				iTween.PunchScale ((GameObject)hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
+				iTween.PunchScale (hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
 
 				if (PlayerPrefs.GetInt ("SoundOn") == 0) {
 					gameObject.GetComponent<AudioSource> ().PlayOneShot (ButtonActionSound);
@@ -677,12 +677,12 @@ public class GunSelection : MonoBehaviour
 			if (hit && hit.collider.gameObject.name == "GetMoreEnergy" && hit.collider.gameObject.activeInHierarchy) {
 				Debug.Log ("Clicked The Region");
 
-				iTween.PunchScale ((GameObject)hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
+				iTween.PunchScale (hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
 				Invoke ("GetMoreEnergyAction", 0.5f);
 			}
 			if (hit && hit.collider.gameObject.name == "SettingsBtn" && hit.collider.gameObject.activeInHierarchy && !gunUpgradeObj.activeInHierarchy) {
 				PlayerPrefs.SetString ("FromGunSel", "MovedToSettingsFrmMode1LevelSel");
-				iTween.PunchScale ((GameObject)hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
+				iTween.PunchScale (hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
 				Application.LoadLevel ("SettingsScene");
 
 			}
@@ -694,7 +694,7 @@ public class GunSelection : MonoBehaviour
 
 					if (!UpgradeObj.gameObject.activeInHierarchy) {
 						Debug.Log ("Clicked The Region");
-						iTween.PunchScale ((GameObject)hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
+						iTween.PunchScale (hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
 						Invoke ("BackBtnAction", 0.5f);
 					}
 				}
@@ -703,7 +703,7 @@ public class GunSelection : MonoBehaviour
 			if (hit && hit.collider.gameObject.name == "CancelBtn" && hit.collider.gameObject.activeInHierarchy) {
 				Debug.Log ("Clicked The Region");
 				CanClickNext = false;
-				iTween.PunchScale ((GameObject)hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
+				iTween.PunchScale (hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
 				gunUpgradeObj.SetActive (false);
 				ContinueObj.SetActive (false);
 
@@ -711,7 +711,7 @@ public class GunSelection : MonoBehaviour
 			if (hit && hit.collider.gameObject.name == "ContinueBtn" && hit.collider.gameObject.activeInHierarchy) {
 				gunUpgradeObj.SetActive (false);
 				ContinueObj.SetActive (false);
-				iTween.PunchScale ((GameObject)hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
+				iTween.PunchScale (hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
 
 				if (PlayerPrefs.GetInt ("SoundOn") == 0) {
 					gameObject.GetComponent<AudioSource> ().PlayOneShot (ButtonActionSound);
@@ -727,7 +727,7 @@ public class GunSelection : MonoBehaviour
 
 			if (hit && hit.collider.gameObject.name == "PurchaseBtn" && hit.collider.gameObject.activeInHierarchy) {
 				Debug.Log ("Clicked The Region");
-				iTween.PunchScale ((GameObject)hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
+				iTween.PunchScale (hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
 
 				if (PlayerPrefs.GetInt ("SoundOn") == 0) {
 					gameObject.GetComponent<AudioSource> ().PlayOneShot (ButtonActionSound);
@@ -739,7 +739,7 @@ public class GunSelection : MonoBehaviour
 			if (hit && hit.collider.gameObject.name == "FreeGiftClaim" && hit.collider.gameObject.activeInHierarchy) {
 
 				Debug.Log ("FreeGift");
-				iTween.PunchScale ((GameObject)hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
+				iTween.PunchScale (hit.collider.gameObject, iTween.Hash ("x", 0.1, "y", 0.1, "time", 0.5));
 
 				if (PlayerPrefs.GetInt ("SoundOn") == 0) {
 					gameObject.GetComponent<AudioSource> ().PlayOneShot (ButtonActionSound);
