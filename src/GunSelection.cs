@@ -451,17 +451,17 @@ public class GunSelection : MonoBehaviour
 
 
 
-		Rect UpgradeBtn = this.UpgradeBtn.GetScreenRect ();
-		if (UpgradeBtn.Contains (Input.mousePosition) && Input.GetMouseButtonDown (0))
+		Rect CheckUpgradeBtn = UpgradeBtn.GetScreenRect ();
+		if (CheckUpgradeBtn.Contains (Input.mousePosition) && Input.GetMouseButtonDown (0))
 		
 		{
 			Application.LoadLevel ("GunChange");
 		
 		
 		}
-		Rect CloseBtn = this.CloseBtn.GetScreenRect ();
+		Rect CheckCloseBtn = CloseBtn.GetScreenRect ();
 		
-		if (CloseBtn.Contains (Input.mousePosition) && Input.GetMouseButtonDown (0))
+		if (CheckCloseBtn.Contains (Input.mousePosition) && Input.GetMouseButtonDown (0))
 		
 		{
 
