@@ -128,10 +128,8 @@ public class GameManagerMode1 : MonoBehaviour {
 			{
 				Time.timeScale=1;
 				PlayerPrefs.SetInt("Energy",PlayerPrefs.GetInt("Energy")-1);
-				string temp=Application.loadedLevelName;
-
 				// The loading scene reads this static to know which scene to open next.
-				LoadingNew1.LevelToLoad=temp;
+				LoadingNew1.LevelToLoad=Application.loadedLevelName;
 
 				Application.LoadLevel("Loading 1");
 				
