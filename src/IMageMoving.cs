@@ -46,7 +46,7 @@ public class IMageMoving : MonoBehaviour {
 				ydiff = touch.position.y- inity;
 				inity = touch.position.y;
 				offset1 = ydiff * 0.015f;
-				Vector2 v = new Vector3(transform.position.x + offset, transform.position.y + offset1, transform.position.z);
+				Vector2 v = new Vector2(transform.position.x + offset, transform.position.y + offset1);
 				// Hard-coded limits that match the image's scene placement and size. If either
 				// changes, these must change with it.
 				v.x = Mathf.Clamp(v.x, -7.5f, -2.575f);
