@@ -11,8 +11,8 @@ public class IMageMoving : MonoBehaviour {
 	private float initx;
 	private float inity;
 	private bool isMoving;
-	private float offset;
-	private float offset1;
+	private float xoffset;
+	private float yoffset;
 	public float MinValue;
 	public float MaxValue;
 	/// <summary>
@@ -41,12 +41,12 @@ public class IMageMoving : MonoBehaviour {
 				// 0.015 = 1.5 world units.
 				xdiff = touch.position.x - initx;
 				initx = touch.position.x;
-				offset = xdiff * 0.015f;
+				xoffset = xdiff * 0.015f;
 
 				ydiff = touch.position.y- inity;
 				inity = touch.position.y;
-				offset1 = ydiff * 0.015f;
-				Vector2 v = new Vector2(transform.position.x + offset, transform.position.y + offset1);
+				yoffset = ydiff * 0.015f;
+				Vector2 v = new Vector2(transform.position.x + xoffset, transform.position.y + yoffset);
 				// Hard-coded limits that match the image's scene placement and size. If either
 				// changes, these must change with it.
 				v.x = Mathf.Clamp(v.x, -7.5f, -2.575f);
